@@ -199,5 +199,13 @@ namespace LanriRix
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpSendMessages;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpHelp;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpArchive;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnLogin;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnSend;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnUpdateBalance;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnLogout;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btntodayArchive;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnThisMonthArchive;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnCustomeArchive;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnServiceSite2;
     }
 }

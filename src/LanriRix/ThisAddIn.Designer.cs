@@ -8,6 +8,27 @@ namespace LanriRix
     
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "14.0.0.0")]
+    public sealed partial class ThisAddIn : Microsoft.Office.Tools.AddInBase
+    {
+        
+        internal Excel.Application Application;
+        
+        public ThisAddIn(Microsoft.Office.Tools.Excel.ApplicationFactory factory) : 
+                base(factory)
+        {
+            Globals.Factory = factory;
+        }
+        
+        protected override void Initialize()
+        {
+            base.Initialize();
+            this.Application = this.GetHostItem<Excel.Application>(typeof(Excel.Application), "Application");
+            Globals.ThisAddIn = this;
+        }
+    }
+    
+    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "14.0.0.0")]
     internal sealed class ThisRibbonCollection : Microsoft.Office.Tools.Ribbon.RibbonCollectionBase
     {
         

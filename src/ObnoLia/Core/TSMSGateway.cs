@@ -10,9 +10,10 @@ namespace ObnoLia.Core
 
         /// <summary>
         /// Each template below is this base plus a method path; {n} placeholders are filled in
-        /// order by the arguments given to urlSplitter.
+        /// order by the arguments given to urlSplitter. The environment variable SMS_GATEWAY_URL,
+        /// where it is set, points it at another gateway.
         /// </summary>
-        public static string sGatewayBaseUrl = @"https://gateway.sms.example/gateway.asmx";
+        public static string sGatewayBaseUrl = Environment.GetEnvironmentVariable("SMS_GATEWAY_URL") ?? @"https://gateway.sms.example/gateway.asmx";
         public static string sLoginUrl = sGatewayBaseUrl + @"/Login" + @"?Username={0}&Password={1}";
         public static string sSendersUrl = sGatewayBaseUrl + @"/Read_User_Senders" + @"?Username={0}&Password={1}&findText=%&PageIndex=1&PageSize=500";
         public static string sSendMessageUrl = sGatewayBaseUrl + @"/Send_Message" + @"?Username={0}&Password={1}&Sender={2}&GroupIDs={3}&Mobiles={4}&MessageText={5}&Type=0&Rule=0";

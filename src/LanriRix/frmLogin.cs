@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace LanriRix
+{
+    public partial class frmLogin : Form
+    {
+        public frmLogin()
+        {
+            InitializeComponent();
+        }
+    }
+}
