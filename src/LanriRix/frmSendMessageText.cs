@@ -163,6 +163,7 @@ namespace LanriRix
             //===============================================
             foreach (DataGridViewRow row in dataGrid.Rows)
             {
+                if (row.IsNewRow) continue;
                 // A comma goes in only after a number has already been appended, so a block never
                 // starts with a comma.
                 if (mMobiles.Trim().Length > 0) mMobiles += ",";
@@ -302,7 +303,7 @@ namespace LanriRix
             if (chkRemoveFirstRow.Checked && !firstRowRemoved)
                 if (dataGrid.Rows.Count > 0)
                 {
-                    dataGrid.Rows.RemoveAt(0);
+                    ((DataRowView)dataGrid.Rows[0].DataBoundItem).Delete();
                     firstRowRemoved = true;
                 }
             //==========
@@ -330,7 +331,7 @@ namespace LanriRix
 
                     if (isValidMobile(numberValue) == false && currRow.IsNewRow == false)
                     {
-                        dataGrid.Rows.Remove(currRow);
+                        ((DataRowView)currRow.DataBoundItem).Delete();
                         invalidRecCount++;
                     }
                 }
@@ -389,7 +390,6 @@ namespace LanriRix
                     block = list.List()[0];
                     client.Send_Message(Globals.ThisAddIn.gUsername, Globals.ThisAddIn.gPassword, mSender, block.Mobiles, block.Message);
                     progress.Value = Index;
-                    Application.DoEvents();
 
                     SetLayoutToSendMode(true);
                 }
