@@ -46,8 +46,8 @@ namespace ExcelHost
         Program(Excel.Workbook book, List<RibbonBase> ribbons)
         {
             this.book = book;
-            Size = new Size(1000, 650);
-            var ribbon = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 110, RightToLeft = RightToLeft.Yes };
+            Size = new Size(1100, 650);
+            var ribbon = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 130, WrapContents = false, AutoScroll = true };
             foreach (RibbonTab tab in ribbons.SelectMany(r => r.Tabs))
             {
                 Text = tab.Label;
