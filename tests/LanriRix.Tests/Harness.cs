@@ -125,7 +125,7 @@ namespace LanriRix.Tests
             Stopwatch watch = Stopwatch.StartNew();
             while (!until())
             {
-                if (watch.Elapsed > TimeSpan.FromSeconds(30)) throw new TimeoutException();
+                if (watch.Elapsed > TimeSpan.FromSeconds(30)) throw new TimeoutException("messages: " + string.Join(" | ", Messages) + "; replies: " + string.Join(", ", Replies));
                 Application.DoEvents();
                 Thread.Sleep(5);
             }

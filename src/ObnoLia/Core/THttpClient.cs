@@ -21,10 +21,11 @@ namespace ObnoLia.Core
 
         /// <summary>
         /// Runs as async void, so the caller cannot await it; every result, success or failure,
-        /// arrives only through OnRequestFinish.
+        /// arrives only through OnRequestFinish, and never before the caller has returned.
         /// </summary>
         public async void Get(string key, string url)
         {
+            await Task.Yield();
             try
             {
                 // A fresh HttpClient is made per request and is never disposed.
