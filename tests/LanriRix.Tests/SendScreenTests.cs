@@ -25,24 +25,34 @@ namespace LanriRix.Tests
             return form;
         }
 
-        /// <summary>
-        /// A "mobile" header over that many numbers.
-        /// </summary>
-        private static string[][] Numbers(string prefix, int count)
+        private static string[] Numbers(string prefix, int count)
         {
-            return new[] { "mobile" }.Concat(Enumerable.Range(1, count).Select(i => prefix + i.ToString("D5"))).Select(n => new[] { n }).ToArray();
+            return Enumerable.Range(1, count).Select(i => prefix + i.ToString("D5")).ToArray();
         }
 
         /// <summary>
-        /// Removes the header row, then chooses the first sender, the mobile column and the message.
+        /// Logs in, imports the numbers under a "mobile" header, removes the header row, then
+        /// chooses the first sender, the mobile column and the message.
         /// </summary>
-        private static void Prepare(frmSendMessageText form, string message)
+        private static frmSendMessageText Ready(string username, string password, string[] numbers, string message)
         {
+            Harness.LogIn(username, password);
+            frmSendMessageText form = Import(new[] { "mobile" }.Concat(numbers).Select(n => new[] { n }).ToArray());
             Harness.Get<CheckBox>(form, "chkRemoveFirstRow").Checked = true;
             Click(form, "btnProccessData");
             Harness.Get<ComboBox>(form, "lstSenders").SelectedIndex = 0;
             Harness.Get<ComboBox>(form, "lstMobile").SelectedItem = "mobile";
             Harness.Get<TextBox>(form, "txtMessage").Text = message;
+            return form;
+        }
+
+        /// <summary>
+        /// Waits for the end of the session, which must be the success message.
+        /// </summary>
+        private static void AssertAllSent()
+        {
+            Harness.Pump(() => Harness.Messages.Any());
+            Assert.Equal(Done, Harness.Messages.Single());
         }
 
         private static void Click(Form form, string button)
@@ -130,18 +140,16 @@ namespace LanriRix.Tests
         {
             Harness.Run(() =>
             {
-                Harness.LogIn("demo", "demo123");
-                using (var form = Import(Numbers("0571", 101)))
+                string[] numbers = Numbers("0571", 101);
+                using (var form = Ready("demo", "demo123", numbers, "مرحبا & أهلا بكم"))
                 {
-                    Prepare(form, "مرحبا & أهلا بكم");
                     Click(form, "btnSendMessages");
-                    Harness.Pump(() => Harness.Messages.Any());
+                    AssertAllSent();
 
-                    Assert.Equal(Done, Harness.Messages.Single());
                     string log = Harness.Get<RichTextBox>(form, "txtLog").Text;
                     Assert.Contains("تم إرسال 1 حزمة من أصل 2", log);
                     Assert.Contains("تم إرسال 2 حزمة من أصل 2", log);
-                    Assert.Equal(Numbers("0571", 101).Skip(1).Select(r => r[0]), Sent("0571"));
+                    Assert.Equal(numbers, Sent("0571"));
                     Assert.All(Harness.Archived("demo", "demo123").Where(m => ((string)m["Mobile"]).StartsWith("0571")),
                         m => Assert.Equal("مرحبا & أهلا بكم", (string)m["MessageText"]));
                 }
@@ -153,14 +161,11 @@ namespace LanriRix.Tests
         {
             Harness.Run(() =>
             {
-                Harness.LogIn("demo", "demo123");
-                using (var form = Import(Numbers("0572", 100)))
+                using (var form = Ready("demo", "demo123", Numbers("0572", 100), "Hello"))
                 {
-                    Prepare(form, "Hello");
                     Click(form, "btnSendMessages");
-                    Harness.Pump(() => Harness.Messages.Any());
+                    AssertAllSent();
 
-                    Assert.Equal(Done, Harness.Messages.Single());
                     Assert.Contains("تم إرسال 1 حزمة من أصل 1", Harness.Get<RichTextBox>(form, "txtLog").Text);
                     Assert.Equal(100, Sent("0572").Count);
                 }
@@ -173,7 +178,7 @@ namespace LanriRix.Tests
             Harness.Run(() =>
             {
                 Harness.LogIn("demo", "demo123");
-                using (var form = Import(Numbers("0573", 1)))
+                using (var form = Import(new[] { "mobile" }, new[] { "0573000001" }))
                 {
                     Click(form, "btnSendMessages");
                     Harness.Get<ComboBox>(form, "lstSenders").SelectedIndex = 0;
@@ -192,10 +197,8 @@ namespace LanriRix.Tests
         {
             Harness.Run(() =>
             {
-                Harness.LogIn("low", "low123");
-                using (var form = Import(Numbers("0574", 20)))
+                using (var form = Ready("low", "low123", Numbers("0574", 20), "Hello"))
                 {
-                    Prepare(form, "Hello");
                     Click(form, "btnSendMessages");
                     Harness.Pump(() => Convert.ToInt32(Harness.Get<Button>(form, "btnSendMessages").Tag) == 0);
 
@@ -212,10 +215,8 @@ namespace LanriRix.Tests
         {
             Harness.Run(() =>
             {
-                Harness.LogIn("demo", "demo123");
-                using (var form = Import(Numbers("0575", 5)))
+                using (var form = Ready("demo", "demo123", Numbers("0575", 5), "Hello"))
                 {
-                    Prepare(form, "Hello");
                     Harness.Gateway.Stop();
                     try
                     {
@@ -223,9 +224,8 @@ namespace LanriRix.Tests
                         Harness.Pump(() => Harness.Get<RichTextBox>(form, "txtLog").Text.Contains("تعذر إرسال الحزمة 1"));
                     }
                     finally { Harness.Gateway.Start(Harness.Port); }
-                    Harness.Pump(() => Harness.Messages.Any());
+                    AssertAllSent();
 
-                    Assert.Equal(Done, Harness.Messages.Single());
                     Assert.Equal(5, Sent("0575").Count);
                 }
             });
@@ -236,11 +236,9 @@ namespace LanriRix.Tests
         {
             Harness.Run(() =>
             {
-                Harness.LogIn("demo", "demo123");
-                string[] numbers = Numbers("0576", 250).Skip(1).Select(r => r[0]).ToArray();
-                using (var form = Import(Numbers("0576", 250)))
+                string[] numbers = Numbers("0576", 250);
+                using (var form = Ready("demo", "demo123", numbers, "Hello"))
                 {
-                    Prepare(form, "Hello");
                     Click(form, "btnSendMessages");
                     Click(form, "btnSendMessages");
                     Harness.Pump(() => Convert.ToInt32(Harness.Get<Button>(form, "btnSendMessages").Tag) == 0);
