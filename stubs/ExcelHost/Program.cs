@@ -79,13 +79,12 @@ namespace ExcelHost
         static Control Show(RibbonControl item, Control control)
         {
             var button = item as RibbonButton;
+            control.AutoSize = true;
             if (button != null)
             {
-                control.AutoSize = true;
                 ((Button)control).TextImageRelation = TextImageRelation.ImageAboveText;
                 control.Click += (s, e) => button.PerformClick();
             }
-            else if (control is Label) control.AutoSize = true;
             EventHandler update = (s, e) =>
             {
                 control.Text = item.Label;

@@ -181,7 +181,7 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// [row, column] is that cell, counted from this range's top-left corner; with no column it
-        /// is that row (or, on Columns, that column). Setting it sets the cell's value.
+        /// is that row. Setting it sets the cell's value.
         /// </summary>
         public dynamic this[object RowIndex, object ColumnIndex = null]
         {
@@ -189,10 +189,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 int index = Convert.ToInt32(RowIndex) - 1;
                 if (ColumnIndex == null || ColumnIndex is System.Reflection.Missing)
-                {
-                    if (by == By.Columns) return new Range(sheet, top, left + index, bottom, left + index, By.Cells);
                     return new Range(sheet, top + index, left, top + index, right, By.Cells);
-                }
                 int row = top + index, column = left + Convert.ToInt32(ColumnIndex) - 1;
                 return new Range(sheet, row, column, row, column, By.Cells);
             }
