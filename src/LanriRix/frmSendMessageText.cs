@@ -456,6 +456,7 @@ namespace LanriRix
                     // block stays queued, so pressing send again resends it.
                     pauseMode = true;
                     SetLayoutToSendMode(false);
+                    txtLog.Visible = true;
                 }
             }//Successfully Send            
         }

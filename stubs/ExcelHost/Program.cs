@@ -74,7 +74,8 @@ namespace ExcelHost
 
         /// <summary>
         /// Shows the ribbon control's caption, image, Enabled and Visible, now and on each change; a
-        /// button press raises its Click.
+        /// button press raises its Click. An exception thrown by the add-in's handler is shown and the
+        /// window goes on, as Excel reports a failing add-in without closing.
         /// </summary>
         static Control Show(RibbonControl item, Control control)
         {
@@ -83,7 +84,11 @@ namespace ExcelHost
             if (button != null)
             {
                 ((Button)control).TextImageRelation = TextImageRelation.ImageAboveText;
-                control.Click += (s, e) => button.PerformClick();
+                control.Click += (s, e) =>
+                {
+                    try { button.PerformClick(); }
+                    catch (Exception error) { MessageBox.Show(error.Message, item.Label); }
+                };
             }
             EventHandler update = (s, e) =>
             {

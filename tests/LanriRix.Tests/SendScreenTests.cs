@@ -202,6 +202,7 @@ namespace LanriRix.Tests
                     Click(form, "btnSendMessages");
                     Harness.Pump(() => Convert.ToInt32(Harness.Get<Button>(form, "btnSendMessages").Tag) == 0);
 
+                    Assert.True(Harness.Get<RichTextBox>(form, "txtLog").Visible);
                     string log = Harness.Get<RichTextBox>(form, "txtLog").Text;
                     Assert.Contains("هناك خطأ حدث أثناء الإرسال", log);
                     Assert.Contains("Balance too low", log);
