@@ -128,6 +128,7 @@ namespace LanriRix
             }
             else
             {
+                if (key == "archive") btnThisMonthArchive.Enabled = true;
                 MessageBox.Show("Error request : " + response);
             }
 
@@ -156,8 +157,8 @@ namespace LanriRix
             }
             else
             {
-                // Disabled until the "archive" response arrives, where it is re-enabled whatever
-                // the Status, so only one archive request is in flight at a time.
+                // Disabled until the "archive" response, or its failure, arrives, where it is
+                // re-enabled whatever the Status, so only one archive request is in flight at a time.
                 btnThisMonthArchive.Enabled = false;
                 // Rows are written from row 1 downward; resetting here keeps a second load from
                 // continuing below the previous one's last row.

@@ -57,8 +57,6 @@ namespace LanriRix
             Microsoft.Office.Interop.Excel.Worksheet ExcelSheet = excelWorkbook.ActiveSheet;
             Microsoft.Office.Interop.Excel.Range range = ExcelSheet.UsedRange;
 
-            range.ClearFormats();
-
             // A sheet with no columns, or with only one row, counts as having no data.
             if (range.Columns.Count <= 0 || range.Rows.Count <= 1)
             {
@@ -76,9 +74,10 @@ namespace LanriRix
             for (int colCount = 1; colCount <= range.Columns.Count; colCount++)
             {
                 // Column names come from the displayed text of row 1. Row 1 is also loaded as a
-                // data row below, which is why the option to remove the first row exists.
+                // data row below, which is why the option to remove the first row exists. A name
+                // already taken is left empty, and the table then names the column, e.g. "Column1".
                 colName = Convert.ToString(range.Cells[1, colCount] == null ? "" : range.Cells[1, colCount].Text ?? "");
-                dt.Columns.Add(new DataColumn(colName, typeof(string)));
+                dt.Columns.Add(new DataColumn(dt.Columns.Contains(colName) ? "" : colName, typeof(string)));
             }
             //=================================
             progress.Visible = true;
@@ -151,7 +150,8 @@ namespace LanriRix
             //============================
             progress.Visible = true;
             progress.Value = 1;
-            Int32 blockCount = 100;
+            // With a message column, each number goes in a block of its own with its row's text.
+            Int32 blockCount = chkSendSpecialMessage.Checked ? 1 : 100;
             //============================
 
             //=============================================
@@ -164,6 +164,7 @@ namespace LanriRix
             foreach (DataGridViewRow row in dataGrid.Rows)
             {
                 if (row.IsNewRow) continue;
+                if (chkSendSpecialMessage.Checked) mMessage = Convert.ToString(row.Cells[lstMessage.Text.Trim()].Value);
                 // A comma goes in only after a number has already been appended, so a block never
                 // starts with a comma.
                 if (mMobiles.Trim().Length > 0) mMobiles += ",";
@@ -398,11 +399,18 @@ namespace LanriRix
         //===================================================================
         private void OnRequestFinish(string key, int status, string response, object renderObject)
         {
-            // A pause takes effect only when the reply to the block in flight arrives. That
-            // block's result is not applied, it stays at the head of the queue and is sent again
-            // on resume.
+            // A pause takes effect only when the reply to the block in flight arrives. A block the
+            // gateway accepted leaves the queue; any other stays at its head and is sent again on
+            // resume.
             if (pauseMode)
             {
+                if (status == 0 && ((dynamic)renderObject).Status == true)
+                {
+                    list.RemoveBlocAt(0);
+                    Index++;
+                    completedSendSession = list.List().Count == 0;
+                    btnExportNonSent.Visible = !completedSendSession;
+                }
                 SetLayoutToSendMode(false);
                 return;
             }
@@ -465,7 +473,7 @@ namespace LanriRix
         private void btnExportNonSent_Click(object sender, EventArgs e)
         {
             // Only blocks still in the queue are exported. That includes the block that was in
-            // flight when sending stopped.
+            // flight when sending stopped, unless the gateway accepted it.
             if (list.Counts <= 0) { MessageBox.Show("لا يوجد رسائل فى الطابور"); return; }
             //================================================  
 

@@ -1,6 +1,7 @@
 // Stand-in for the SMS gateway web service (gateway.asmx): a small working replacement that answers
-// the add-in's GET requests on 127.0.0.1, with the accounts of accounts.json beside it. Its state
-// (balances, archive) lives while it runs. Usage: Gateway.exe PORT
+// the add-in's GET requests, and POST requests whose body is the query, on 127.0.0.1, with the
+// accounts of accounts.json beside it. Its state (balances, archive) lives while it runs.
+// Usage: Gateway.exe PORT
 using System;
 using System.IO;
 using System.Linq;
@@ -51,7 +52,8 @@ namespace Gateway
                 try { context = served.GetContext(); }
                 catch (Exception) { return; } // stopped
                 string[] url = context.Request.RawUrl.Split(new[] { '?' }, 2);
-                var query = (url.Length > 1 ? url[1] : "").Split('&').Select(p => p.Split(new[] { '=' }, 2))
+                string parameters = context.Request.HttpMethod == "POST" ? new StreamReader(context.Request.InputStream).ReadToEnd() : url.Length > 1 ? url[1] : "";
+                var query = parameters.Split('&').Select(p => p.Split(new[] { '=' }, 2))
                     .ToLookup(p => WebUtility.UrlDecode(p[0]), p => p.Length > 1 ? WebUtility.UrlDecode(p[1]) : "");
                 JObject reply;
                 lock (accounts) reply = Answer(url[0].Substring(url[0].LastIndexOf('/') + 1), name => query[name].FirstOrDefault() ?? "");

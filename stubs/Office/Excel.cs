@@ -214,12 +214,5 @@ namespace Microsoft.Office.Interop.Excel
         {
             get { return Convert.ToString(Value2); }
         }
-
-        /// <summary>
-        /// The stand-in keeps no formats, so there is nothing to clear and no value changes.
-        /// </summary>
-        public void ClearFormats()
-        {
-        }
     }
 }

@@ -151,6 +151,7 @@ namespace LanriRix.Tests
         /// </summary>
         public static void LogIn(string username, string password)
         {
+            Replies.Clear();
             Ribbon.btnLogout.PerformClick();
             PressLogin(username, password);
             Pump(() => Replies.Contains("senders"));

@@ -119,6 +119,17 @@ namespace LanriRix.Tests
                 Harness.Ribbon.btnThisMonthArchive.PerformClick();
                 Assert.Equal("يوجد بيانات في هذه الصفحة برجاء إنشاء صفحة جديدة ثم كرر المحاولة.", Harness.Messages.Single());
                 Assert.True(Harness.Ribbon.btnThisMonthArchive.Enabled);
+
+                Harness.Excel.ActiveWorkbook.Worksheets.Add();
+                Harness.Gateway.Stop();
+                try
+                {
+                    Harness.Ribbon.btnThisMonthArchive.PerformClick();
+                    Harness.Pump(() => Harness.Messages.Count == 2);
+                }
+                finally { Harness.Gateway.Start(Harness.Port); }
+                Assert.StartsWith("Error request : ", Harness.Messages[1]);
+                Assert.True(Harness.Ribbon.btnThisMonthArchive.Enabled);
             });
         }
     }

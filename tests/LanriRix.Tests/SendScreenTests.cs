@@ -108,6 +108,8 @@ namespace LanriRix.Tests
                 }
                 using (Import(new[] { "mobile", "name" }))
                     Assert.Equal("لا يوجد بيانات في هذا المستند", Harness.Messages.Single());
+                using (var form = Import(new[] { "mobile", "mobile" }, new[] { "0501234567", "0559876543" }))
+                    Assert.Equal(new[] { "mobile", "Column1" }, Harness.Get<ComboBox>(form, "lstMobile").Items.Cast<string>());
             });
         }
 
@@ -168,6 +170,29 @@ namespace LanriRix.Tests
 
                     Assert.Contains("تم إرسال 1 حزمة من أصل 1", Harness.Get<RichTextBox>(form, "txtLog").Text);
                     Assert.Equal(100, Sent("0572").Count);
+                }
+            });
+        }
+
+        [Fact]
+        public void AMessageColumnGivesEachNumberTheTextOfItsRow()
+        {
+            Harness.Run(() =>
+            {
+                Harness.LogIn("demo", "demo123");
+                using (var form = Import(new[] { "mobile", "text" }, new[] { "0579000001", "Hi Ali" }, new[] { "0579000002", "Hi Sara" }))
+                {
+                    Harness.Get<CheckBox>(form, "chkRemoveFirstRow").Checked = true;
+                    Click(form, "btnProccessData");
+                    Harness.Get<ComboBox>(form, "lstSenders").SelectedIndex = 0;
+                    Harness.Get<ComboBox>(form, "lstMobile").SelectedItem = "mobile";
+                    Harness.Get<CheckBox>(form, "chkSendSpecialMessage").Checked = true;
+                    Harness.Get<ComboBox>(form, "lstMessage").SelectedItem = "text";
+                    Click(form, "btnSendMessages");
+                    AssertAllSent();
+
+                    Assert.Equal(new[] { "Hi Ali", "Hi Sara" }, Harness.Archived("demo", "demo123")
+                        .Where(m => ((string)m["Mobile"]).StartsWith("0579")).Select(m => (string)m["MessageText"]));
                 }
             });
         }
@@ -249,13 +274,25 @@ namespace LanriRix.Tests
 
                     Click(form, "btnExportNonSent");
                     Excel.Worksheet export = Harness.Excel.ActiveWorkbook.ActiveSheet;
-                    Assert.Equal(new[] { 250, 3 }, new[] { export.UsedRange.Rows.Count, export.UsedRange.Columns.Count });
-                    Assert.Equal(numbers, Enumerable.Range(1, 250).Select(row => export.GetValue(row, 2)));
-                    Assert.Equal(new object[] { "LANTEBEX", "Hello" }, new[] { export.GetValue(250, 1), export.GetValue(250, 3) });
+                    Assert.Equal(new[] { 150, 3 }, new[] { export.UsedRange.Rows.Count, export.UsedRange.Columns.Count });
+                    Assert.Equal(numbers.Skip(100), Enumerable.Range(1, 150).Select(row => export.GetValue(row, 2)));
+                    Assert.Equal(new object[] { "LANTEBEX", "Hello" }, new[] { export.GetValue(150, 1), export.GetValue(150, 3) });
 
                     Click(form, "btnSendMessages");
                     Harness.Pump(() => Harness.Messages.Contains(Done));
-                    Assert.Equal(numbers, Sent("0576").Distinct());
+                    Assert.Equal(numbers, Sent("0576"));
+                }
+                // Stopped during the last block, which the gateway accepts: nothing is left to send.
+                using (var form = Ready("demo", "demo123", Numbers("0578", 50), "Hello"))
+                {
+                    Click(form, "btnSendMessages");
+                    Click(form, "btnSendMessages");
+                    Harness.Pump(() => Convert.ToInt32(Harness.Get<Button>(form, "btnSendMessages").Tag) == 0);
+                    Assert.False(Harness.Get<Button>(form, "btnExportNonSent").Visible);
+
+                    Click(form, "btnSendMessages");
+                    Assert.Equal("من الواضح أنه تم إرسال الرسائل بشكل كامل،", Harness.Messages.Last());
+                    Assert.Equal(50, Sent("0578").Count);
                 }
             });
         }

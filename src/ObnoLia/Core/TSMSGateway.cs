@@ -120,10 +120,10 @@ namespace ObnoLia.Core
             var client = new THttpClient();
             client.OnRequestFinish += OnRequestFinish;
 
-            // For POST the Url call receives only two values; this still works because the POST
-            // branch formats only Parameters, which receives all five values.
+            // For POST both calls receive every value, because urlSplitter formats Parameters
+            // even when only Url is read.
             if (usePost)
-                client.Post("send", urlSplitter(sSendMessageUrl, username, password).Url, urlSplitter(sSendMessageUrl, username, password, sender, "", mobiles, messageText).Parameters);
+                client.Post("send", urlSplitter(sSendMessageUrl, username, password, sender, "", mobiles, messageText).Url, urlSplitter(sSendMessageUrl, username, password, sender, "", mobiles, messageText).Parameters);
             else
                 client.Get("send", urlSplitter(sSendMessageUrl, username, password, sender, "", mobiles, messageText).Url);
         }
@@ -145,7 +145,7 @@ namespace ObnoLia.Core
             // The integers are turned into strings with ToString, which follows the current
             // culture.
             if(usePost)
-                client.Post("archive", urlSplitter(sArchiveUrl, username, password).Url, urlSplitter(sArchiveUrl, username, password, findText, year.ToString(), month.ToString(), pageIndex.ToString(), pageSize.ToString()).Parameters);
+                client.Post("archive", urlSplitter(sArchiveUrl, username, password, findText, year.ToString(), month.ToString(), pageIndex.ToString(), pageSize.ToString()).Url, urlSplitter(sArchiveUrl, username, password, findText, year.ToString(), month.ToString(), pageIndex.ToString(), pageSize.ToString()).Parameters);
             else
                 client.Get("archive", urlSplitter(sArchiveUrl, username, password, findText, year.ToString(), month.ToString(), pageIndex.ToString(), pageSize.ToString()).Url);
         }
