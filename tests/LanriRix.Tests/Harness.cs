@@ -132,6 +132,20 @@ namespace LanriRix.Tests
         }
 
         /// <summary>
+        /// With the gateway stopped, presses and pumps until the condition holds; then starts it again.
+        /// </summary>
+        public static void WhileGatewayStopped(Action press, Func<bool> until)
+        {
+            Gateway.Stop();
+            try
+            {
+                press();
+                Pump(until);
+            }
+            finally { Gateway.Start(Port); }
+        }
+
+        /// <summary>
         /// Presses the ribbon's login button and fills the dialog.
         /// </summary>
         public static void PressLogin(string username, string password)

@@ -48,13 +48,7 @@ namespace LanriRix.Tests
                 Harness.PressLogin("low", "wrong");
                 Harness.Pump(() => Harness.Replies.Contains("login"));
 
-                Harness.Gateway.Stop();
-                try
-                {
-                    Harness.PressLogin("low", "low123");
-                    Harness.Pump(() => Harness.Messages.Count == 2);
-                }
-                finally { Harness.Gateway.Start(Harness.Port); }
+                Harness.WhileGatewayStopped(() => Harness.PressLogin("low", "low123"), () => Harness.Messages.Count == 2);
 
                 Assert.Equal("Wrong username or password", Harness.Messages[0]);
                 Assert.StartsWith("Error request : ", Harness.Messages[1]);
@@ -121,13 +115,7 @@ namespace LanriRix.Tests
                 Assert.True(Harness.Ribbon.btnThisMonthArchive.Enabled);
 
                 Harness.Excel.ActiveWorkbook.Worksheets.Add();
-                Harness.Gateway.Stop();
-                try
-                {
-                    Harness.Ribbon.btnThisMonthArchive.PerformClick();
-                    Harness.Pump(() => Harness.Messages.Count == 2);
-                }
-                finally { Harness.Gateway.Start(Harness.Port); }
+                Harness.WhileGatewayStopped(Harness.Ribbon.btnThisMonthArchive.PerformClick, () => Harness.Messages.Count == 2);
                 Assert.StartsWith("Error request : ", Harness.Messages[1]);
                 Assert.True(Harness.Ribbon.btnThisMonthArchive.Enabled);
             });

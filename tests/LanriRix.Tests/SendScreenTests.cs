@@ -243,13 +243,8 @@ namespace LanriRix.Tests
             {
                 using (var form = Ready("demo", "demo123", Numbers("0575", 5), "Hello"))
                 {
-                    Harness.Gateway.Stop();
-                    try
-                    {
-                        Click(form, "btnSendMessages");
-                        Harness.Pump(() => Harness.Get<RichTextBox>(form, "txtLog").Text.Contains("تعذر إرسال الحزمة 1"));
-                    }
-                    finally { Harness.Gateway.Start(Harness.Port); }
+                    Harness.WhileGatewayStopped(() => Click(form, "btnSendMessages"),
+                        () => Harness.Get<RichTextBox>(form, "txtLog").Text.Contains("تعذر إرسال الحزمة 1"));
                     AssertAllSent();
 
                     Assert.Equal(5, Sent("0575").Count);
