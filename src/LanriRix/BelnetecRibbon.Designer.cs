@@ -99,7 +99,7 @@ namespace LanriRix
             this.btnUpdateBalance.Label = "تحديث الرصيد";
             this.btnUpdateBalance.Name = "btnUpdateBalance";
             this.btnUpdateBalance.ShowImage = true;
-            this.btnUpdateBalance.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.btnServiceSite_Click);
+            this.btnUpdateBalance.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.btnUpdateBalance_Click);
             // 
             // btnLogout
             // 

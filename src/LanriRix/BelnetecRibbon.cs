@@ -46,7 +46,7 @@ namespace LanriRix
             frm.ShowDialog();
         }
 
-        private void btnServiceSite_Click(object sender, RibbonControlEventArgs e)
+        private void btnUpdateBalance_Click(object sender, RibbonControlEventArgs e)
         {
             // Refreshing the balance re-runs the full login with the stored credentials, which in
             // turn reloads the sender list.
