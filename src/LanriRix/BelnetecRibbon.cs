@@ -24,11 +24,9 @@ namespace LanriRix
         }
         private void btnLogin_Click(object sender, RibbonControlEventArgs e)
         {
-            DialogResult result = System.Windows.Forms.DialogResult.None;
             using (frmLogin frm = new frmLogin())
             {
-                result = frm.ShowDialog();
-                if (result == System.Windows.Forms.DialogResult.OK)
+                if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     Globals.ThisAddIn.gUsername = frm.txtUsername.Text.Trim();
                     Globals.ThisAddIn.gPassword = frm.txtPassword.Text.Trim();

@@ -67,7 +67,6 @@ namespace LanriRix
             firstRowRemoved = false;
             DataTable dt = new DataTable();
             DataRow row;
-            string temp = "";
             //===========================================
             // Add colums to datatables
             string colName;
@@ -89,8 +88,7 @@ namespace LanriRix
                 for (int cCount = 1; cCount <= range.Columns.Count; cCount++)
                 {
                     // Empty cells become "" so every grid cell holds a string.
-                    temp = Convert.ToString(range.Cells[rCount, cCount].Value2 == null ? "" : range.Cells[rCount, cCount].Value2.ToString());
-                    row[cCount - 1] = temp;
+                    row[cCount - 1] = Convert.ToString(range.Cells[rCount, cCount].Value2 == null ? "" : range.Cells[rCount, cCount].Value2.ToString());
                 }
                 dt.Rows.Add(row);
                 progress.Value = rCount;
@@ -477,7 +475,6 @@ namespace LanriRix
             if (list.Counts <= 0) { MessageBox.Show("لا يوجد رسائل فى الطابور"); return; }
             //================================================  
 
-            string mSender = "", mMessage = "";
             string[] arryMobiles;
             Microsoft.Office.Interop.Excel.Workbook excelWorkbook = Globals.ThisAddIn.Application.ActiveWorkbook;
             Microsoft.Office.Interop.Excel.Worksheet ExcelSheet = excelWorkbook.Worksheets.Add();
@@ -485,8 +482,6 @@ namespace LanriRix
 
             foreach (ObnoLia.Core.TStreamBlock block in list.List())
             {
-                mSender = block.Sender;
-                mMessage = block.Message;
                 //==========================================
                 arryMobiles = block.Mobiles.Split(',');
                 //==========================================
@@ -495,9 +490,9 @@ namespace LanriRix
                     // Each number becomes one row with sender, number and message in columns 1 to
                     // 3. Counter runs across all blocks, so rows are written one after another.
                     Microsoft.Office.Interop.Excel.Range range = ExcelSheet.Rows[1, Type.Missing];
-                    range.Cells[counter, 1] = mSender;
+                    range.Cells[counter, 1] = block.Sender;
                     range.Cells[counter, 2] = mobile;
-                    range.Cells[counter, 3] = mMessage;
+                    range.Cells[counter, 3] = block.Message;
                     counter++;
                 }
                 //==========================================

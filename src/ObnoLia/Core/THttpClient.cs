@@ -31,8 +31,7 @@ namespace ObnoLia.Core
                 // A fresh HttpClient is made per request and is never disposed.
                 var client = new HttpClient();
                 var response = await client.GetStringAsync(url);
-                var result = response;
-                OnRequestFinish?.Invoke(key, 0, result);
+                OnRequestFinish?.Invoke(key, 0, response);
             }
             catch (Exception ex)
             {
