@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -60,9 +61,25 @@ namespace LanriRix.Tests
             Harness.Get<Button>(form, button).PerformClick();
         }
 
+        /// <summary>
+        /// The demo account's archived messages to numbers with this prefix.
+        /// </summary>
+        private static IEnumerable<JToken> Archived(string prefix)
+        {
+            return Harness.Archived("demo", "demo123").Where(m => ((string)m["Mobile"]).StartsWith(prefix));
+        }
+
         private static List<string> Sent(string prefix)
         {
-            return Harness.Archived("demo", "demo123").Select(m => (string)m["Mobile"]).Where(n => n.StartsWith(prefix)).ToList();
+            return Archived(prefix).Select(m => (string)m["Mobile"]).ToList();
+        }
+
+        /// <summary>
+        /// Waits until the send button is back to sending, which is when a session stops.
+        /// </summary>
+        private static void WaitUntilStopped(frmSendMessageText form)
+        {
+            Harness.Pump(() => Convert.ToInt32(Harness.Get<Button>(form, "btnSendMessages").Tag) == 0);
         }
 
         private static List<object> Mobiles(frmSendMessageText form)
@@ -152,8 +169,7 @@ namespace LanriRix.Tests
                     Assert.Contains("تم إرسال 1 حزمة من أصل 2", log);
                     Assert.Contains("تم إرسال 2 حزمة من أصل 2", log);
                     Assert.Equal(numbers, Sent("0571"));
-                    Assert.All(Harness.Archived("demo", "demo123").Where(m => ((string)m["Mobile"]).StartsWith("0571")),
-                        m => Assert.Equal("مرحبا & أهلا بكم", (string)m["MessageText"]));
+                    Assert.All(Archived("0571"), m => Assert.Equal("مرحبا & أهلا بكم", (string)m["MessageText"]));
                 }
             });
         }
@@ -191,8 +207,7 @@ namespace LanriRix.Tests
                     Click(form, "btnSendMessages");
                     AssertAllSent();
 
-                    Assert.Equal(new[] { "Hi Ali", "Hi Sara" }, Harness.Archived("demo", "demo123")
-                        .Where(m => ((string)m["Mobile"]).StartsWith("0579")).Select(m => (string)m["MessageText"]));
+                    Assert.Equal(new[] { "Hi Ali", "Hi Sara" }, Archived("0579").Select(m => (string)m["MessageText"]));
                 }
             });
         }
@@ -225,7 +240,7 @@ namespace LanriRix.Tests
                 using (var form = Ready("low", "low123", Numbers("0574", 20), "Hello"))
                 {
                     Click(form, "btnSendMessages");
-                    Harness.Pump(() => Convert.ToInt32(Harness.Get<Button>(form, "btnSendMessages").Tag) == 0);
+                    WaitUntilStopped(form);
 
                     Assert.True(Harness.Get<RichTextBox>(form, "txtLog").Visible);
                     string log = Harness.Get<RichTextBox>(form, "txtLog").Text;
@@ -262,7 +277,7 @@ namespace LanriRix.Tests
                 {
                     Click(form, "btnSendMessages");
                     Click(form, "btnSendMessages");
-                    Harness.Pump(() => Convert.ToInt32(Harness.Get<Button>(form, "btnSendMessages").Tag) == 0);
+                    WaitUntilStopped(form);
 
                     Assert.True(Harness.Get<Button>(form, "btnExportNonSent").Visible);
                     Assert.Equal(numbers.Take(100), Sent("0576"));
@@ -282,7 +297,7 @@ namespace LanriRix.Tests
                 {
                     Click(form, "btnSendMessages");
                     Click(form, "btnSendMessages");
-                    Harness.Pump(() => Convert.ToInt32(Harness.Get<Button>(form, "btnSendMessages").Tag) == 0);
+                    WaitUntilStopped(form);
                     Assert.False(Harness.Get<Button>(form, "btnExportNonSent").Visible);
 
                     Click(form, "btnSendMessages");
